@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Components;
+
+namespace NoTrackedObject_Test.Pages
+{
+    public class CustomSparkline : ComponentBase
+    {
+        public List<WeatherReport> ClimateData = null!;
+
+        protected override async Task OnInitializedAsync()
+        {
+            await base.OnInitializedAsync();
+            ClimateData = new List<WeatherReport>();
+            // Initialization only finishes after all 1000 points, about 500 seconds at one point
+            // per 500 ms.
+            for (int i = 0; i < 1000; i++)
+            {
+                ClimateData.Add(new WeatherReport { Month = i.ToString(), Celsius = i });
+                await Task.Delay(500);
+            }
+        }
+
+        public class WeatherReport
+        {
+            public string Month { get; set; } = null!;
+            public double Celsius { get; set; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Components;
+
+namespace NoTrackedObject_Test.Shared
+{
+    /// <summary>
+    /// Declares no members; the Body parameter comes from LayoutComponentBase.
+    /// </summary>
+    public class MainLayout : LayoutComponentBase
+    {
+    }
+}
