@@ -6,7 +6,7 @@ namespace NoTrackedObject_Test
     /// <summary>
     /// Declares no members; everything it has comes from ComponentBase.
     /// </summary>
-    public class App : ComponentBase
+    public partial class App : ComponentBase
     {
     }
 }

@@ -7,6 +7,28 @@ namespace RichTextEditor_Test
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenComponent<Microsoft.AspNetCore.Components.Routing.Router>(0);
+            __builder.AddAttribute(1, "AppAssembly", typeof(App).Assembly);
+            __builder.AddAttribute(2, "Found", (RenderFragment<RouteData>)(routeData => __builder2 =>
+            {
+                __builder2.OpenComponent<RouteView>(3);
+                __builder2.AddAttribute(4, "RouteData", routeData);
+                __builder2.AddAttribute(5, "DefaultLayout", typeof(Shared.MainLayout));
+                __builder2.CloseComponent();
+            }));
+            __builder.AddAttribute(6, "NotFound", (RenderFragment)(__builder2 =>
+            {
+                __builder2.OpenComponent<LayoutView>(7);
+                __builder2.AddAttribute(8, "Layout", typeof(Shared.MainLayout));
+                __builder2.AddAttribute(9, "ChildContent", (RenderFragment)(__builder3 =>
+                {
+                    __builder3.OpenElement(10, "p");
+                    __builder3.AddContent(11, "Sorry, there's nothing at this address.");
+                    __builder3.CloseElement();
+                }));
+                __builder2.CloseComponent();
+            }));
+            __builder.CloseComponent();
         }
     }
 }
@@ -21,6 +43,14 @@ namespace RichTextEditor_Test.Shared
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "div");
+            __builder.AddAttribute(1, "class", "page");
+            __builder.OpenComponent<NavMenu>(2);
+            __builder.CloseComponent();
+            __builder.OpenElement(3, "main");
+            __builder.AddContent(4, Body);
+            __builder.CloseElement();
+            __builder.CloseElement();
         }
     }
 }
@@ -33,6 +63,27 @@ namespace RichTextEditor_Test.Shared
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "nav");
+            __builder.OpenElement(1, "button");
+            __builder.AddAttribute(2, "class", "navbar-toggler");
+            __builder.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, ToggleNavMenu));
+            __builder.AddContent(4, "Menu");
+            __builder.CloseElement();
+            __builder.OpenElement(5, "ul");
+            __builder.AddAttribute(6, "class", NavMenuCssClass);
+            foreach (var (url, text) in new[] { ("", "Home"), ("counter", "Counter"), ("fetchdata", "Fetch data") })
+            {
+                __builder.OpenElement(7, "li");
+                __builder.OpenElement(8, "a");
+                __builder.AddAttribute(9, "href", url);
+                __builder.AddAttribute(10, "onclick", EventCallback.Factory.Create(this, () => Open(url)));
+                __builder.AddEventPreventDefaultAttribute(11, "onclick", true);
+                __builder.AddContent(12, text);
+                __builder.CloseElement();
+                __builder.CloseElement();
+            }
+            __builder.CloseElement();
+            __builder.CloseElement();
         }
         [Inject]
         public NavigationManager Navigation { get; set; }
@@ -63,6 +114,16 @@ namespace RichTextEditor_Test.Shared
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "div");
+            __builder.AddAttribute(1, "class", "alert");
+            __builder.OpenElement(2, "strong");
+            __builder.AddContent(3, Title);
+            __builder.CloseElement();
+            __builder.AddContent(4, " ");
+            __builder.OpenElement(5, "span");
+            __builder.AddContent(6, "Please tell us what you think of it.");
+            __builder.CloseElement();
+            __builder.CloseElement();
         }
         [Parameter]
         public string Title { get; set; }
@@ -88,6 +149,20 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "div");
+            __builder.AddAttribute(1, "class", "button-context-menu");
+            __builder.AddAttribute(2, "data-up-id", DataUpId);
+            __builder.AddAttribute(3, "onclick", OnClick);
+            __builder.OpenComponent<SfDropDownButton>(4);
+            __builder.AddAttribute(5, "Content", CustomContent);
+            __builder.AddAttribute(6, "IsPrimary", Primary);
+            __builder.AddAttribute(7, "Items", DropDownMenuItems);
+            __builder.AddAttribute(8, "OnOpen", EventCallback.Factory.Create(this, OnMenuOpen));
+            __builder.AddAttribute(9, "ItemSelected", EventCallback.Factory.Create<Syncfusion.Blazor.SplitButtons.MenuEventArgs>(this, DropSelect));
+            __builder.AddComponentReferenceCapture(10, component => dropDownButton = (SfDropDownButton)component);
+            __builder.CloseComponent();
+            __builder.AddContent(11, ChildContent);
+            __builder.CloseElement();
         }
         [Parameter]
         public EventCallback<Microsoft.AspNetCore.Components.Web.MouseEventArgs> OnClick { get; set; }
@@ -232,6 +307,27 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "h1");
+            __builder.AddContent(1, "Orders");
+            __builder.CloseElement();
+            __builder.OpenComponent<SfGrid<Order>>(2);
+            __builder.AddAttribute(3, "DataSource", Orders);
+            __builder.AddAttribute(4, "RowTemplate", (RenderFragment<Order>)(order => __builder2 =>
+            {
+                __builder2.OpenElement(5, "td");
+                __builder2.AddContent(6, order.OrderID);
+                __builder2.CloseElement();
+                __builder2.OpenElement(7, "td");
+                __builder2.AddContent(8, order.CustomerID);
+                __builder2.CloseElement();
+                __builder2.OpenElement(9, "td");
+                __builder2.AddContent(10, order.OrderDate?.ToShortDateString());
+                __builder2.CloseElement();
+                __builder2.OpenElement(11, "td");
+                __builder2.AddContent(12, order.Freight?.ToString("F2"));
+                __builder2.CloseElement();
+            }));
+            __builder.CloseComponent();
         }
         public List<Order> Orders { get; set; }
         protected override void OnInitialized()
@@ -281,6 +377,11 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenComponent<SfSparkline<WeatherReport>>(0);
+            __builder.AddAttribute(1, "DataSource", ClimateData);
+            __builder.AddAttribute(2, "XName", nameof(WeatherReport.Month));
+            __builder.AddAttribute(3, "YName", nameof(WeatherReport.Celsius));
+            __builder.CloseComponent();
         }
         public List<WeatherReport> ClimateData;
         protected override async Task OnInitializedAsync()
@@ -323,6 +424,10 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "span");
+            __builder.AddAttribute(1, "id", id);
+            __builder.AddContent(2, actualDate);
+            __builder.CloseElement();
         }
         [Parameter]
         public bool ShowOnlyDate { get; set; } = false;
@@ -391,6 +496,46 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "h1");
+            __builder.AddContent(1, "Weather forecast");
+            __builder.CloseElement();
+            if (forecasts == null)
+            {
+                __builder.OpenElement(2, "p");
+                __builder.OpenElement(3, "em");
+                __builder.AddContent(4, "Loading...");
+                __builder.CloseElement();
+                __builder.CloseElement();
+            }
+            else
+            {
+                __builder.OpenElement(5, "table");
+                __builder.AddAttribute(6, "class", "table");
+                __builder.OpenElement(7, "thead");
+                __builder.OpenElement(8, "tr");
+                foreach (var heading in new[] { "Date", "Temp. (C)", "Temp. (F)", "Summary" })
+                {
+                    __builder.OpenElement(9, "th");
+                    __builder.AddContent(10, heading);
+                    __builder.CloseElement();
+                }
+                __builder.CloseElement();
+                __builder.CloseElement();
+                __builder.OpenElement(11, "tbody");
+                foreach (var forecast in forecasts)
+                {
+                    __builder.OpenElement(12, "tr");
+                    foreach (var cell in new object[] { forecast.Date.ToShortDateString(), forecast.TemperatureC, forecast.TemperatureF, forecast.Summary })
+                    {
+                        __builder.OpenElement(13, "td");
+                        __builder.AddContent(14, cell);
+                        __builder.CloseElement();
+                    }
+                    __builder.CloseElement();
+                }
+                __builder.CloseElement();
+                __builder.CloseElement();
+            }
         }
         private WeatherForecast[] forecasts;
         protected override async Task OnInitializedAsync()
@@ -428,6 +573,53 @@ namespace RichTextEditor_Test.Pages
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
+            __builder.OpenElement(0, "h1");
+            __builder.AddContent(1, "Test objects");
+            __builder.CloseElement();
+            __builder.OpenComponent<Shared.SurveyPrompt>(2);
+            __builder.AddAttribute(3, "Title", "How is this page working for you?");
+            __builder.CloseComponent();
+            __builder.OpenComponent<Syncfusion.Blazor.Charts.SfSparkline<SalesInfo>>(4);
+            __builder.AddAttribute(5, "DataSource", Sales);
+            __builder.AddAttribute(6, "XName", nameof(SalesInfo.Month));
+            __builder.AddAttribute(7, "YName", nameof(SalesInfo.SalesValue));
+            __builder.CloseComponent();
+            __builder.OpenComponent<CustomSparkline>(8);
+            __builder.CloseComponent();
+            __builder.OpenElement(9, "p");
+            __builder.AddContent(10, "Total: ");
+            __builder.AddContent(11, totalItemsCount);
+            __builder.CloseElement();
+            __builder.OpenComponent<SfGrid<TestObject>>(12);
+            __builder.AddAttribute(13, "DataSource", testObjects);
+            __builder.AddAttribute(14, "DataBound", EventCallback.Factory.Create<object>(this, DataBound));
+            __builder.AddAttribute(15, "RowTemplate", (RenderFragment<TestObject>)(row => __builder2 =>
+            {
+                __builder2.OpenElement(16, "td");
+                __builder2.AddContent(17, row.Num);
+                __builder2.CloseElement();
+                __builder2.OpenElement(18, "td");
+                __builder2.OpenElement(19, "img");
+                __builder2.AddAttribute(20, "src", row.ImgSrc);
+                __builder2.AddAttribute(21, "alt", "");
+                __builder2.AddAttribute(22, "width", "24");
+                __builder2.AddAttribute(23, "height", "24");
+                __builder2.CloseElement();
+                __builder2.CloseElement();
+                __builder2.OpenElement(24, "td");
+                __builder2.OpenComponent<DateFormatterComponent>(25);
+                __builder2.AddAttribute(26, "Date", row.Date);
+                __builder2.CloseComponent();
+                __builder2.CloseElement();
+                __builder2.OpenElement(27, "td");
+                __builder2.OpenComponent<ButtonContextMenu>(28);
+                __builder2.AddAttribute(29, "Items", menuItems);
+                __builder2.AddAttribute(30, "Context", row);
+                __builder2.CloseComponent();
+                __builder2.CloseElement();
+            }));
+            __builder.AddComponentReferenceCapture(31, component => grid = (SfGrid<TestObject>)component);
+            __builder.CloseComponent();
         }
         public List<SalesInfo> Sales = new List<SalesInfo>
     {

@@ -14,7 +14,7 @@ namespace NoTrackedObject_Test.Pages
     /// <summary>
     /// Drop-down button whose entries come from Items; picking an entry with a Url navigates there.
     /// </summary>
-    public class ButtonContextMenu : ComponentBase, IDisposable
+    public partial class ButtonContextMenu : ComponentBase, IDisposable
     {
         [Inject]
         private IJSRuntime JSRuntime { get; set; } = default!;

@@ -6,7 +6,7 @@ using System.Linq;
 namespace NoTrackedObject_Test.Pages
 {
     [Route("/")]
-    public class Counter : ComponentBase
+    public partial class Counter : ComponentBase
     {
         public List<Order> Orders { get; set; } = null!;
         public class Order

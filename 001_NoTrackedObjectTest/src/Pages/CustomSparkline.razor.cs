@@ -4,7 +4,7 @@ using Microsoft.AspNetCore.Components;
 
 namespace NoTrackedObject_Test.Pages
 {
-    public class CustomSparkline : ComponentBase
+    public partial class CustomSparkline : ComponentBase
     {
         public List<WeatherReport> ClimateData = null!;
 

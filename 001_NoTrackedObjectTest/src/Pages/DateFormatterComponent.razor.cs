@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace NoTrackedObject_Test.Pages
 {
-    public class DateFormatterComponent : ComponentBase
+    public partial class DateFormatterComponent : ComponentBase
     {
         private string dateDifferenceFromNow = "";
         private string actualDate = "";

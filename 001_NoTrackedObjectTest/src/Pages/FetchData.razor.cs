@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace NoTrackedObject_Test.Pages
 {
     [Route("/fetchdata")]
-    public class FetchData : ComponentBase
+    public partial class FetchData : ComponentBase
     {
         [Inject]
         private WeatherForecastService ForecastService { get; set; } = null!;

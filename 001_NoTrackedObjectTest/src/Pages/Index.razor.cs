@@ -12,7 +12,7 @@ namespace NoTrackedObject_Test.Pages
     /// Served at /counter; the start page at / is the Counter class.
     /// </summary>
     [Route("/counter")]
-    public class Index : ComponentBase
+    public partial class Index : ComponentBase
     {
         [Inject]
         private IJSRuntime JsRuntime { get; set; } = null!;

@@ -5,7 +5,7 @@ namespace NoTrackedObject_Test.Shared
     /// <summary>
     /// Declares no members; the Body parameter comes from LayoutComponentBase.
     /// </summary>
-    public class MainLayout : LayoutComponentBase
+    public partial class MainLayout : LayoutComponentBase
     {
     }
 }

@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 
 namespace NoTrackedObject_Test.Shared
 {
-    public class NavMenu : ComponentBase
+    public partial class NavMenu : ComponentBase
     {
         [Inject]
         public NavigationManager Navigation { get; set; } = default!;

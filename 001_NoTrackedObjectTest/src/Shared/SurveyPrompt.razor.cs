@@ -2,7 +2,7 @@ using Microsoft.AspNetCore.Components;
 
 namespace NoTrackedObject_Test.Shared
 {
-    public class SurveyPrompt : ComponentBase
+    public partial class SurveyPrompt : ComponentBase
     {
         /// <summary>
         /// Set by the parent; stays null unless a value is passed.

@@ -1,0 +1,12 @@
+using System;
+
+namespace NoTrackedObject_Test.Data
+{
+    public class WeatherForecast
+    {
+        public DateTime Date { get; set; }
+        public int TemperatureC { get; set; }
+        public int TemperatureF => 32 + TemperatureC * 9 / 5;
+        public string Summary { get; set; } = null!;
+    }
+}
