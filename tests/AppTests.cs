@@ -217,11 +217,12 @@ namespace AppTests
         }
 
         [Fact]
-        public void CustomSparklineShowsItsFirstPointAsSoonAsItRenders()
+        public void CustomSparklineShowsItsFirstPointAsSoonAsItRendersAndEachNextOneAsItIsAdded()
         {
-            var circles = RenderPart("CustomSparkline").FindAll("circle");
+            var cut = RenderPart("CustomSparkline");
 
-            Assert.Equal("0", Assert.Single(circles).TextContent);
+            Assert.Equal("0", Assert.Single(cut.FindAll("circle")).TextContent);
+            cut.WaitForAssertion(() => Assert.Equal(new[] { "0", "1" }, cut.FindAll("circle").Select(circle => circle.TextContent)), Wait);
         }
     }
 }

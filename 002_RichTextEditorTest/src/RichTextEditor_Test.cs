@@ -373,7 +373,8 @@ namespace RichTextEditor_Test.Pages
     using Syncfusion.Blazor.TreeGrid;
     using Syncfusion.Blazor.Charts;
     using Syncfusion.Blazor.Kanban;
-    public class CustomSparkline : ComponentBase
+    using System.Threading;
+    public class CustomSparkline : ComponentBase, IDisposable
     {
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
@@ -384,6 +385,7 @@ namespace RichTextEditor_Test.Pages
             __builder.CloseComponent();
         }
         public List<WeatherReport> ClimateData;
+        private readonly CancellationTokenSource cancellation = new CancellationTokenSource();
         protected override async Task OnInitializedAsync()
         {
             await base.OnInitializedAsync();
@@ -395,9 +397,11 @@ namespace RichTextEditor_Test.Pages
                 // Month is the index as text and Celsius the same index, e.g. i = 3 gives "3" and
                 // 3.
                 this.ClimateData.Add(new WeatherReport { Month = $"{i.ToString()}", Celsius = i });
-                await Task.Delay(500);
+                StateHasChanged();
+                await Task.Delay(500, cancellation.Token);
             }
         }
+        public void Dispose() => cancellation.Cancel();
         public class WeatherReport
         {
             public string Month { get; set; }

@@ -1,12 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components;
 
 namespace NoTrackedObject_Test.Pages
 {
-    public partial class CustomSparkline : ComponentBase
+    public partial class CustomSparkline : ComponentBase, IDisposable
     {
         public List<WeatherReport> ClimateData = null!;
+        private readonly CancellationTokenSource cancellation = new CancellationTokenSource();
 
         protected override async Task OnInitializedAsync()
         {
@@ -17,9 +20,12 @@ namespace NoTrackedObject_Test.Pages
             for (int i = 0; i < 1000; i++)
             {
                 ClimateData.Add(new WeatherReport { Month = i.ToString(), Celsius = i });
-                await Task.Delay(500);
+                StateHasChanged();
+                await Task.Delay(500, cancellation.Token);
             }
         }
+
+        public void Dispose() => cancellation.Cancel();
 
         public class WeatherReport
         {
