@@ -252,15 +252,15 @@ namespace RichTextEditor_Test.Pages
         {
             // Matching is by Id, ignoring case with invariant rules. Entries with a null or empty
             // Id, such as separators, never match.
-            var seltabexMenuItem = Items.FirstOrDefault(x => x != null && !string.IsNullOrEmpty(x.Id) && x.Id.Equals(args.Item.Id, StringComparison.InvariantCultureIgnoreCase));
-            if (seltabexMenuItem != null)
+            var selectedMenuItem = Items.FirstOrDefault(x => x != null && !string.IsNullOrEmpty(x.Id) && x.Id.Equals(args.Item.Id, StringComparison.InvariantCultureIgnoreCase));
+            if (selectedMenuItem != null)
             {
                 // An entry without a Url is selected without any navigation.
-                if (seltabexMenuItem != null && !string.IsNullOrEmpty(seltabexMenuItem.Url))
+                if (selectedMenuItem != null && !string.IsNullOrEmpty(selectedMenuItem.Url))
                 {
                     // No forced load here, so the router handles the change inside the app, unlike
                     // NavMenu.Open which reloads the whole page.
-                    Navigation.NavigateTo(seltabexMenuItem.Url);
+                    Navigation.NavigateTo(selectedMenuItem.Url);
                 }
             }
         }

@@ -77,13 +77,13 @@ namespace NoTrackedObject_Test.Pages
         {
             if (Items != null)
             {
-                string temp = JsonConvert.SerializeObject(Items);
-                if (temp == itemsSerialized)
+                string itemsString = JsonConvert.SerializeObject(Items);
+                if (itemsString == itemsSerialized)
                 {
                     return;
                 }
 
-                itemsSerialized = temp;
+                itemsSerialized = itemsString;
 
                 // Disabled and hidden items are dropped entirely, so the copied Disabled value is
                 // always false.
@@ -117,13 +117,13 @@ namespace NoTrackedObject_Test.Pages
         {
             // Matches the Id ignoring case. Entries with an empty Id, such as separators, never
             // match.
-            var seltabexMenuItem = Items.FirstOrDefault(x => x != null && !string.IsNullOrEmpty(x.Id) && x.Id.Equals(args.Item.Id, StringComparison.InvariantCultureIgnoreCase));
+            var selectedMenuItem = Items.FirstOrDefault(x => x != null && !string.IsNullOrEmpty(x.Id) && x.Id.Equals(args.Item.Id, StringComparison.InvariantCultureIgnoreCase));
 
-            if (seltabexMenuItem != null)
+            if (selectedMenuItem != null)
             {
-                if (seltabexMenuItem != null && !string.IsNullOrEmpty(seltabexMenuItem.Url))
+                if (selectedMenuItem != null && !string.IsNullOrEmpty(selectedMenuItem.Url))
                 {
-                    Navigation.NavigateTo(seltabexMenuItem.Url);
+                    Navigation.NavigateTo(selectedMenuItem.Url);
                 }
             }
         }
