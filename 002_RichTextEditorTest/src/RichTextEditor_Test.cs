@@ -143,7 +143,6 @@ namespace RichTextEditor_Test.Pages
     using Microsoft.JSInterop;
     using Syncfusion.Blazor;
     using Syncfusion.Blazor.SplitButtons;
-    using System.Linq;
     using Newtonsoft.Json;
     public class ButtonContextMenu : ComponentBase, IDisposable
     {
@@ -225,7 +224,6 @@ namespace RichTextEditor_Test.Pages
                     Separator = x.Separator,
                     Id = x.Id
                 }).ToList();
-                return;
             }
             else
             {
@@ -256,7 +254,7 @@ namespace RichTextEditor_Test.Pages
             if (selectedMenuItem != null)
             {
                 // An entry without a Url is selected without any navigation.
-                if (selectedMenuItem != null && !string.IsNullOrEmpty(selectedMenuItem.Url))
+                if (!string.IsNullOrEmpty(selectedMenuItem.Url))
                 {
                     // No forced load here, so the router handles the change inside the app, unlike
                     // NavMenu.Open which reloads the whole page.
@@ -396,7 +394,7 @@ namespace RichTextEditor_Test.Pages
             {
                 // Month is the index as text and Celsius the same index, e.g. i = 3 gives "3" and
                 // 3.
-                this.ClimateData.Add(new WeatherReport { Month = $"{i.ToString()}", Celsius = i });
+                this.ClimateData.Add(new WeatherReport { Month = i.ToString(), Celsius = i });
                 StateHasChanged();
                 await Task.Delay(500, cancellation.Token);
             }
@@ -436,7 +434,7 @@ namespace RichTextEditor_Test.Pages
         [Parameter]
         public bool ShowOnlyDate { get; set; } = false;
         [Parameter]
-        public Nullable<DateTime> Date { get; set; }
+        public DateTime? Date { get; set; }
         [Parameter]
         public string DateNumberFormat { get; set; }
         protected override async Task OnParametersSetAsync()

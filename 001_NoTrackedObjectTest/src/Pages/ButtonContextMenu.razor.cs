@@ -121,7 +121,7 @@ namespace NoTrackedObject_Test.Pages
 
             if (selectedMenuItem != null)
             {
-                if (selectedMenuItem != null && !string.IsNullOrEmpty(selectedMenuItem.Url))
+                if (!string.IsNullOrEmpty(selectedMenuItem.Url))
                 {
                     Navigation.NavigateTo(selectedMenuItem.Url);
                 }
